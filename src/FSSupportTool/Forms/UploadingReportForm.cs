@@ -125,7 +125,9 @@ namespace FSSupportTool.Forms
 
         private void OnUploadCompletedSuccessfully(object sender, AsyncCompletedEventArgs e)
         {
-            // Raised off the UI thread.
+            // Raised off the UI thread. A cancelled upload also carries an Error; CancelUpload has
+            // already closed the tool.
+            if(e.Cancelled) { return; }
             if(e.Error != null)
             {
                 // The error file is written to the report before the dialog appears.
