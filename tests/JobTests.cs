@@ -39,7 +39,7 @@ namespace FSSupportTool.Tests
             Ui.Click(Ui.Page(parent), "ContinueButton");
             Ui.WaitFor(() => Ui.Page(parent) is UploadForm);
 
-            Assert.Equal(Path.GetTempPath(), Path.GetDirectoryName(report.RootPath) + "/");
+            Assert.Equal(Path.Combine(Path.GetTempPath(), Path.GetFileName(report.RootPath)), report.RootPath);
             Assert.Equal(m_details, Directory.GetFiles(report.RootPath).Select(Path.GetFileName).OrderBy(name => name));
             parent.Close();
         }
