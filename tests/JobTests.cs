@@ -66,8 +66,7 @@ namespace FSSupportTool.Tests
             var server = Ui.StartUploadServer(uploads, out int port);
             try
             {
-                Ui.SetUrlOverride("http://127.0.0.1:" + port);
-                ParentForm parent = UploadPage(out Report report);
+                ParentForm parent = UploadPage(port, out Report report);
 
                 Ui.Page(parent).Controls["EmailTextBox"].Text = "user@example.com";
                 Ui.Click(Ui.Page(parent), "UploadButton");
@@ -93,9 +92,8 @@ namespace FSSupportTool.Tests
             var server = Ui.StartUploadServer(uploads, out int port);
             try
             {
-                Ui.SetUrlOverride("http://127.0.0.1:" + port);
                 Environment.SetEnvironmentVariable("PATH", Path.Combine(Ui.Root, "stubs") + ":" + Environment.GetEnvironmentVariable("PATH"));
-                ParentForm parent = UploadPage(out Report report);
+                ParentForm parent = UploadPage(port, out Report report);
                 var dialogs = Ui.AnswerDialogs(DialogResult.OK);
 
                 Ui.Click(Ui.Page(parent), "UploadButton");
@@ -123,8 +121,7 @@ namespace FSSupportTool.Tests
             silentServer.Start();
             try
             {
-                Ui.SetUrlOverride("http://127.0.0.1:" + ((IPEndPoint)silentServer.LocalEndpoint).Port);
-                ParentForm parent = UploadPage(out Report report);
+                ParentForm parent = UploadPage(((IPEndPoint)silentServer.LocalEndpoint).Port, out Report report);
                 Ui.Page(parent).Controls["EmailTextBox"].Text = "user@example.com";
                 Ui.Click(Ui.Page(parent), "UploadButton");
                 Ui.WaitFor(() => silentServer.Pending());
@@ -144,10 +141,12 @@ namespace FSSupportTool.Tests
         }
 
         /// <summary>
-        /// A collected report, with the logging session running, and its upload page shown.
+        /// A collected report, with the logging session running and the upload address override pointing
+        /// at the given port of 127.0.0.1, and its upload page shown.
         /// </summary>
-        private static ParentForm UploadPage(out Report report)
+        private static ParentForm UploadPage(int port, out Report report)
         {
+            Ui.SetUrlOverride("http://127.0.0.1:" + port);
             StartLoggingSession();
             report = new Report();
             report.Initialize(Ui.NewFolder());
