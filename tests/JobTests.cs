@@ -5,6 +5,7 @@ using System.IO.Compression;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Threading;
 using System.Windows.Forms;
 using FSSupportDataCollector.ReportDetails;
 using FSSupportTool.Forms;
@@ -49,14 +50,39 @@ namespace FSSupportTool.Tests
         {
             StartLoggingSession();
             ParentForm parent = Ui.Start(new UnwritableReport());
+            Control container = parent.Controls[0];
             var dialogs = Ui.AnswerDialogs(DialogResult.OK);
 
             Ui.Click(Ui.Page(parent), "ContinueButton");
-            Ui.WaitFor(() => parent.IsDisposed);
+            var clock = Stopwatch.StartNew();
+            Ui.WaitFor(() => parent.IsDisposed && clock.Elapsed.TotalSeconds > 2);
 
             Assert.Equal(new[] { "NordaVo Support Tool Error" }, dialogs);
+            Assert.Empty(container.Controls);
             string log = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "FSSupportTool.log");
             Assert.Contains("Unable to generate report: System.UnauthorizedAccessException", File.ReadAllText(log));
+        }
+
+        [Fact]
+        public void CancelledCollection_GoesOnAfterNoAndClosesTheToolAfterYes()
+        {
+            var report = new UnfinishedReport();
+            ParentForm parent = Ui.Start(report);
+            Control container = parent.Controls[0];
+            Ui.Click(Ui.Page(parent), "ContinueButton");
+
+            Ui.AnswerDialogs(DialogResult.No);
+            Ui.Click(Ui.Page(parent), "CancelCollectionButton");
+            Assert.False(parent.IsDisposed);
+
+            var dialogs = Ui.AnswerDialogs(DialogResult.Yes);
+            Ui.Click(Ui.Page(parent), "CancelCollectionButton");
+            report.Finish.Set();
+            var clock = Stopwatch.StartNew();
+            Ui.WaitFor(() => parent.IsDisposed && clock.Elapsed.TotalSeconds > 2);
+
+            Assert.Equal(new[] { "Cancel Collection" }, dialogs);
+            Assert.Empty(container.Controls);
         }
 
         [Fact]
@@ -92,7 +118,6 @@ namespace FSSupportTool.Tests
             var server = Ui.StartUploadServer(uploads, out int port);
             try
             {
-                Environment.SetEnvironmentVariable("PATH", Path.Combine(Ui.Root, "stubs") + ":" + Environment.GetEnvironmentVariable("PATH"));
                 ParentForm parent = UploadPage(port, out Report report);
                 var dialogs = Ui.AnswerDialogs(DialogResult.OK);
 
@@ -111,6 +136,23 @@ namespace FSSupportTool.Tests
             {
                 server.Kill();
             }
+        }
+
+        [Fact]
+        public void ZipFailure_ShowsTheDialogThenClosesTheToolWithoutUploading()
+        {
+            // Nothing may be sent, so no server listens; a folder at the zip's path makes zipping fail.
+            ParentForm parent = UploadPage(1, out Report report);
+            Directory.CreateDirectory(report.ZipDirPath);
+            var dialogs = Ui.AnswerDialogs(DialogResult.OK);
+
+            Ui.Page(parent).Controls["EmailTextBox"].Text = "user@example.com";
+            Ui.Click(Ui.Page(parent), "UploadButton");
+            var clock = Stopwatch.StartNew();
+            Ui.WaitFor(() => parent.IsDisposed && clock.Elapsed.TotalSeconds > 2);
+
+            Assert.Equal(new[] { "NordaVo Support Tool Error" }, dialogs);
+            Assert.False(File.Exists(Path.Combine(report.RootPath, "Error.txt")));
         }
 
         [Fact]
@@ -142,10 +184,11 @@ namespace FSSupportTool.Tests
 
         /// <summary>
         /// A collected report, with the logging session running and the upload address override pointing
-        /// at the given port of 127.0.0.1, and its upload page shown.
+        /// at the given port of 127.0.0.1, the Explorer stand-in on PATH, and its upload page shown.
         /// </summary>
         private static ParentForm UploadPage(int port, out Report report)
         {
+            Environment.SetEnvironmentVariable("PATH", Path.Combine(Ui.Root, "stubs") + ":" + Environment.GetEnvironmentVariable("PATH"));
             Ui.SetUrlOverride("http://127.0.0.1:" + port);
             StartLoggingSession();
             report = new Report();
@@ -166,6 +209,20 @@ namespace FSSupportTool.Tests
             public string ZipDirPath => null;
             public void Initialize(string userTempPath) => throw new UnauthorizedAccessException(userTempPath);
             public void Generate(IProgress<int> progress) { }
+            public void WriteErrorFile(string errorMessage) { }
+            public void Zip(Action action) { }
+        }
+
+        /// <summary>
+        /// A report whose collection goes on until the test finishes it.
+        /// </summary>
+        private class UnfinishedReport : IReport
+        {
+            public readonly ManualResetEvent Finish = new ManualResetEvent(false);
+            public string RootPath => null;
+            public string ZipDirPath => null;
+            public void Initialize(string userTempPath) { }
+            public void Generate(IProgress<int> progress) => Finish.WaitOne();
             public void WriteErrorFile(string errorMessage) { }
             public void Zip(Action action) { }
         }

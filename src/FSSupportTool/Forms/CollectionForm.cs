@@ -70,11 +70,12 @@ namespace FSSupportTool.Forms
         }
 
         /// <summary>
-        /// Raised on the UI thread, since RunWorkerAsync is called from OnLoad.
+        /// Raised on the UI thread, since RunWorkerAsync is called from OnLoad. A cancelled collection
+        /// has already closed the tool.
         /// </summary>
         private void collectionThread_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            if(e.Cancelled) { CloseApplicationAndThreadSafely(); }
+            if(e.Cancelled) { return; }
             m_parent.ShowForm(new UploadForm(m_parent));
         }
 
@@ -106,6 +107,8 @@ namespace FSSupportTool.Forms
                     Invoke(new MethodInvoker(GeneralExceptionDialog));
                 }
             }
+            // Set by the user's Cancel, or by an error dialog, as each closes the tool.
+            e.Cancel = collectionThread.CancellationPending;
         }
         #endregion
 

@@ -22,7 +22,7 @@ namespace FSSupportTool.Forms
         private const string m_defaultUrl = "https://techsupport.example/";
         /// <summary>
         /// The default base already ends with a slash, and an override gets one appended; the email
-        /// identifier goes after this query prefix.
+        /// identifier goes, escaped, after this query prefix.
         /// </summary>
         private const string m_staticParams = "api/report/upload?email=";
         #endregion
@@ -73,7 +73,8 @@ namespace FSSupportTool.Forms
         }
 
         /// <summary>
-        /// Runs on the worker thread. UploadReport is reached whether or not zipping threw.
+        /// Runs on the worker thread. UploadReport is reached only when zipping succeeded; the
+        /// zipping error dialog closes the tool.
         /// </summary>
         private void StartUploadAsync(object sender, DoWorkEventArgs e)
         {
@@ -85,6 +86,7 @@ namespace FSSupportTool.Forms
             {
                 // Invoke blocks this worker until the dialog is closed.
                 Invoke(new MethodInvoker(m_parent.ZippingReportExceptionDialog));
+                return;
             }
 
             // UploadFileAsync returns at once, so DoWork ends while the upload is still running;
@@ -197,8 +199,8 @@ namespace FSSupportTool.Forms
         }
 
         /// <summary>
-        /// Worked example: override "X" gives "X/api/report/upload?email=" plus the identifier; an
-        /// empty override uses the default base.
+        /// Worked example: override "X" gives "X/api/report/upload?email=" plus the escaped
+        /// identifier; an empty override uses the default base.
         /// </summary>
         private void ConstructUrl()
         {
@@ -213,7 +215,7 @@ namespace FSSupportTool.Forms
                 m_urlBuilder.Append("/");
             }
             m_urlBuilder.Append(m_staticParams);
-            m_urlBuilder.Append(m_emailIdentifier);
+            m_urlBuilder.Append(Uri.EscapeDataString(m_emailIdentifier));
         }
 
         #endregion
