@@ -69,7 +69,7 @@ namespace FSSupportTool.Forms
         private void InitializeUploadingEvents()
         {
             m_webClient.UploadProgressChanged += OnUploadProgressChanged;
-            m_webClient.UploadFileCompleted += OnUploadCompletedSuccessfully;
+            m_webClient.UploadFileCompleted += OnUploadCompleted;
         }
 
         /// <summary>
@@ -125,7 +125,7 @@ namespace FSSupportTool.Forms
             m_parent.ShowInExplorer(m_parent.GetZipDirPath(), ShowInExplorer.Selected);
         }
 
-        private void OnUploadCompletedSuccessfully(object sender, AsyncCompletedEventArgs e)
+        private void OnUploadCompleted(object sender, AsyncCompletedEventArgs e)
         {
             // Raised off the UI thread. A cancelled upload also carries an Error; CancelUpload has
             // already closed the tool.
