@@ -17,7 +17,7 @@ namespace WebServices
 					return "";
 				}
 
-				var url = key?.GetValue(componentName);
+				var url = key.GetValue(componentName);
 				if (url == null)
 				{
 					url = "";

@@ -105,11 +105,11 @@ namespace FSSupportTool.Forms
 
             switch(option)
             {
-                case Forms.ShowInExplorer.Open: arguments = path ?? ""; break;
+                case Forms.ShowInExplorer.Open: arguments = path; break;
                 // Example: "/select," followed by a path to a zip opens its folder with the zip
                 // highlighted.
                 case Forms.ShowInExplorer.Selected: arguments = @"/select," + path; break;
-                default: arguments = path ?? ""; break;
+                default: arguments = path; break;
             }
 
             Process.Start(new ProcessStartInfo()
@@ -123,8 +123,7 @@ namespace FSSupportTool.Forms
         public void ZipReport()
         {
             // Zip decides when this close-and-copy step runs.
-            Action action = CloseLoggingSessionAndCopyToReport;
-            m_report.Zip(action);
+            m_report.Zip(CloseLoggingSessionAndCopyToReport);
         }
 
         public string GetZipDirPath()
